@@ -127,7 +127,7 @@ namespace vocabtest
                     WriteTitle();
                     break;
                 case "definition":
-                    curChoice = Global.extractDef(curWordRow[mc_sub].ToString());
+                    curChoice = extractDef2(curWordRow[mc_sub].ToString());
                     WriteTitle();
                     break;
                 default:
@@ -145,7 +145,7 @@ namespace vocabtest
                 switch (mc_sub)
                 {
                     case "definition":
-                        c = Global.extractDef(selWords[randomRow]["definition"].ToString());
+                        c = extractDef2(selWords[randomRow]["definition"].ToString());
                         break;
                     case "antonyms":
                     case "synonyms":
@@ -1883,7 +1883,7 @@ namespace vocabtest
 
             if (shortDef || inQuiz && comboBoxTestType.Text == "Multiple Choice" && waitForAnswer && !notdef)
             {
-                string curDef1 = Global.extractDef(curDef);
+                string curDef1 = extractDef2(curDef);
                 richTextBoxTemp.Text += "\n\n" + curDef1;
                 richTextBoxTemp.SelectAll();
                 richTextBoxTemp.SelectionColor = Color.DarkBlue;
@@ -2124,7 +2124,7 @@ namespace vocabtest
 
         private void checkBoxAutoNext_CheckedChanged(object sender, EventArgs e)
         {
-            Global.moveNext = true;
+            Global.moveNext = checkBoxAutoNext.Checked;
             myDataSet.mySettings.Rows[0]["autonext"] = Global.moveNext.ToString();
             myDataSet.mySettings.WriteXml(Global.appPath + "\\settings.set");
         }
