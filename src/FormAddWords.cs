@@ -101,7 +101,7 @@ namespace vocabtest
                 this.GetWord();
                 this.progressBar1.Value = i;
                 if ((this.msg == "") && (i > 0)) {
-                    this.listBox1.Items.RemoveAt(i);
+                    this.listBox1.Items.RemoveAt(i--);
                 }
                 else {
                     this.listBox1.Items[i] = this.curWord + " | " + this.msg;
