@@ -149,7 +149,7 @@ namespace vocabtest
 				lvi.SubItems [1].Tag = doc.DocumentElement.GetAttribute ("url");
 				linkLabel1.Text = doc.DocumentElement.GetAttribute ("url");
 				lvi.SubItems [3].Text = doc.DocumentElement.GetAttribute ("creator");
-				lvi.SubItems [4].Text = doc.DocumentElement.GetAttribute ("version");
+				lvi.SubItems [5].Text = doc.DocumentElement.GetAttribute ("version");
 				lvi.Tag = "Local";
 			}
 		}
@@ -207,6 +207,7 @@ namespace vocabtest
 
 			File.Copy (filePath, newFileName);
 			ListViewItem lvi = (ListViewItem)slist.Clone ();
+			lvi.SubItems [1].Tag = slist.SubItems [1].Tag;
 			lvi.SubItems [2].Tag = newFileName;
 			listViewWordLists.Items.Insert (slist.Index, lvi);
 		}
@@ -439,6 +440,7 @@ namespace vocabtest
 				buttonRemRemote .Visible = true;
 				buttonRefresh .Visible = true;
 			}
+			LoadLocalFiles ();
 			LoadWebFiles ();
 		}
 

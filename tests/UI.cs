@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -14,7 +15,7 @@ using Xunit;
 
 namespace vocabtest
 {
-    // Drives the program's windows as a user does. Each test body runs on its own STA thread;
+    // Drives the program's windows as a user does. Each test body runs on the UI thread;
     // a queued step acts on the window on top once it shows, while the body waits in ShowDialog.
     static class UI
     {
@@ -23,9 +24,20 @@ namespace vocabtest
         static DateTime deadline;
         public static readonly List<string> Messages = new List<string>();
 
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        // One UI thread for the whole run, as the program has (WinForms posts back to the thread that made the first window).
         static UI()
         {
             Application.ThreadException += (s, e) => failure = failure ?? e.Exception;
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action a in work.GetConsumingEnumerable())
+                    a();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
         }
 
         public static void Run(Action body)
@@ -33,7 +45,8 @@ namespace vocabtest
             steps.Clear();
             Messages.Clear();
             failure = null;
-            Thread thread = new Thread(() =>
+            ManualResetEvent done = new ManualResetEvent(false);
+            work.Add(() =>
             {
                 System.Windows.Forms.Timer timer = Poll();
                 try { body(); }
@@ -41,10 +54,9 @@ namespace vocabtest
                 timer.Dispose();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     f.Dispose();
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.WaitOne();
             if (failure != null)
                 throw new Exception(failure.GetType().Name + ": " + failure.Message, failure);
             Assert.True(steps.Count == 0, steps.Count + " steps were not reached");
@@ -124,7 +136,7 @@ namespace vocabtest
         // Raises a control's event as the user's action would (OnDoubleClick, OnMouseDown, ...).
         public static void Raise(Control c, string onEvent, EventArgs e)
         {
-            typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+            c.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
         }
 
         // The documents folder of the tests' own HOME, emptied of VocabTest's files.
@@ -144,14 +156,20 @@ namespace vocabtest
         public static FormMain Main(params string[] words)
         {
             string appPath = FreshAppPath();
-            FormMain main = new FormMain();
-            main.Show();
+            FormMain main = Start();
             if (words.Length > 0)
             {
                 string file = Path.Combine(appPath, "mylist.vtl");
                 WriteList(file, "My list", words);
                 main.open(file, "My list", true);
             }
+            return main;
+        }
+
+        public static FormMain Start()
+        {
+            FormMain main = new FormMain();
+            main.Show();
             return main;
         }
 
