@@ -125,6 +125,7 @@ namespace vocabtest
                 foreach (DataRow row in myDataSet.Words.Rows)
                     f.selWords.Add(row);
             f.testtype = testtype;
+            f.mc_sub = "definition";
             f.testdomain = comboBoxTestDomain.SelectedIndex + 1;
             f.myParent = this;
             f.ShowDialog(this);

@@ -1820,7 +1820,7 @@ namespace vocabtest
         private void wordsBS_CurrentChanged(object sender, System.EventArgs e)
         {
 
-            curWordRow = (DataRow)wordsBS.Current;
+            curWordRow = wordsBS.Current is DataRowView ? ((DataRowView)wordsBS.Current).Row : (DataRow)wordsBS.Current;
             if (curWordRow == null) return;
             if (curWord != null && curWordRow["word"] != null && curWord == curWordRow["word"].ToString()) return;
             curWord = myTrim(curWordRow["word"].ToString());
@@ -2004,7 +2004,7 @@ namespace vocabtest
         {
             int pos = richTextBoxTemp.SelectionStart;
             str = myTrim(str);
-
+            if (str == "") return;
             int startIndex = richTextBoxTemp.Find(str, start, RichTextBoxFinds.None);
 
             int oldstartindex = -100;

@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -173,15 +174,21 @@ namespace vocabtest
             return main;
         }
 
+        // A list file as the program writes it: rows made as FormAddWords makes them (word = definition), then the header.
         public static void WriteList(string file, string name, params string[] words)
         {
-            string xml = "<dbDataSet listName=\"" + name + "\" level=\"1\" creator=\"me\" url=\"\" version=\"2\">";
+            dbDataSet ds = new dbDataSet();
             foreach (string w in words)
             {
                 string[] p = w.Split('=');
-                xml += "<Words><word>" + p[0] + "</word><wordset>root</wordset><definition>" + (p.Length > 1 ? p[1] : "") + "</definition></Words>";
+                ds.Words.AddWordsRow(p[0], "", "root", "s", "", "", p.Length > 1 ? p[1] : "", "", 5.0, 0, "", 0, 0, 0, "", new DateTime(2000, 1, 1), "No", 0, "N", 0, 0);
             }
-            File.WriteAllText(file, xml + "</dbDataSet>");
+            ds.Words.WriteXml(file);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            foreach (string a in new[] { "listName=" + name, "level=1", "creator=me", "url=", "version=2" })
+                doc.DocumentElement.SetAttribute(a.Split('=')[0], a.Split('=')[1]);
+            doc.Save(file);
         }
     }
 
