@@ -6,6 +6,7 @@ using Xunit;
 
 namespace vocabtest
 {
+    [Collection("UI")]
     public class AddWordsTests
     {
         static string[] Items(Form f, string name)

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace vocabtest
 {
+    [Collection("UI")]
     public class MainTests
     {
         [Fact]

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace vocabtest
 {
+    [Collection("UI")]
     public class TestWindowTests
     {
         static readonly string[] Six = { "cat=1. [noun] a small feline\n2. [noun] a man", "dog=1. [noun] a loyal canine", "tree=1. [noun] a tall plant",

@@ -16,6 +16,16 @@ using Xunit;
 
 namespace vocabtest
 {
+    // All tests share one collection, whose end stops the stand-in.
+    [CollectionDefinition("UI")]
+    public class UICollection : ICollectionFixture<UICollection>, IDisposable
+    {
+        public void Dispose()
+        {
+            Stub.Stop();
+        }
+    }
+
     // Drives the program's windows as a user does. Each test body runs on the UI thread;
     // a queued step acts on the window on top once it shows, while the body waits in ShowDialog.
     static class UI
@@ -212,14 +222,21 @@ namespace vocabtest
                 l.Stop();
                 Folder = Path.Combine(Path.GetTempPath(), "vocabtest-web-" + port);
                 process = Process.Start(new ProcessStartInfo("python3", Path.Combine(dir, "stubs", "webstub.py") + " " + port + " " + Folder) { UseShellExecute = false });
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => process.Kill();
-                for (int i = 0; i < 50 && !Directory.Exists(Folder); i++)
-                    Thread.Sleep(100);
-                Thread.Sleep(300);
+                for (int i = 0; i < 100; i++)
+                {
+                    try { new TcpClient("127.0.0.1", port).Close(); break; }
+                    catch (SocketException) { Thread.Sleep(100); }
+                }
             }
             foreach (string f in Directory.GetFiles(Folder))
                 File.Delete(f);
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+        }
+
+        public static void Stop()
+        {
+            if (process != null)
+                process.Kill();
         }
 
         // Points the program at a port where nothing listens.

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace vocabtest
 {
+    [Collection("UI")]
     public class WLManagerTests
     {
         // Shows the Word List Manager from FormMain's "Word Lists..." and runs step on it.
