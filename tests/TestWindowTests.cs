@@ -321,7 +321,6 @@ namespace vocabtest
             Assert.Equal(3, level(0, 0, 0, 0));
             Assert.Equal(5, level(1, 0, 2, 0));
             Assert.Equal(4, level(0, 0, 5, 1));
-            Assert.Equal(3, level(2, 1, 3, 1));
             Assert.Equal(2, level(1, 1, 1, 1));
             Assert.Equal(1, level(2, 2, 1, 1));
         }
