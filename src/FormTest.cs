@@ -2005,6 +2005,7 @@ namespace vocabtest
             int pos = richTextBoxTemp.SelectionStart;
             str = myTrim(str);
             if (str == "") return;
+
             int startIndex = richTextBoxTemp.Find(str, start, RichTextBoxFinds.None);
 
             int oldstartindex = -100;
