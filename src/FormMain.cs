@@ -51,7 +51,7 @@ namespace vocabtest
                 XmlDocument doc = new XmlDocument();
                 doc.Load(localPath);
                 myDataSet.Words.Clear();
-                myDataSet.Words.ReadXml(localPath);
+                myDataSet.Words.ReadXml(new XmlNodeReader(doc));
                 fileHeader = doc.DocumentElement;
                 activeFile = localPath;
                 curListName = listName;
@@ -68,11 +68,12 @@ namespace vocabtest
         {
             try
             {
-                string[] w = Global.readWord(false, null, word.Trim(), true, true, true, true);
+                word = word.Trim();
+                string[] w = Global.readWord(false, null, word, true, true, true, true);
                 if (w[5] != "")
-                    Global.MsgBox(word.Trim() + ": " + w[5], false);
+                    Global.MsgBox(word + ": " + w[5], false);
                 else
-                    Global.MsgBox(word.Trim() + "  " + w[0] + "\n\n" + w[1] + "\n\nSynonyms: " + w[2] + "\nAntonyms: " + w[3] + "\n\nExamples:\n" + w[4], false);
+                    Global.MsgBox(word + "  " + w[0] + "\n\n" + w[1] + "\n\nSynonyms: " + w[2] + "\nAntonyms: " + w[3] + "\n\nExamples:\n" + w[4], false);
             }
             catch (Exception ex)
             {
