@@ -21,10 +21,7 @@ namespace vocabtest
             string appPath = UI.FreshAppPath();
             Directory.CreateDirectory(appPath);
             File.WriteAllText(Path.Combine(appPath, "settings.set"), "<dbDataSet><mySettings><sound>False</sound><autonext>True</autonext><an_after>1</an_after><tut>1</tut></mySettings></dbDataSet>");
-            FormMain main = UI.Start();
-            UI.WriteList(Path.Combine(appPath, "mylist.vtl"), "My list", Six);
-            main.open(Path.Combine(appPath, "mylist.vtl"), "My list", true);
-            return main;
+            return UI.Open(UI.Start(), Six);
         }
 
         // FormTest as FormMain's "Multiple Choice" (1) or "Spelling" (2) shows it, on the combo box's domain.

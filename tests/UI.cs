@@ -166,11 +166,16 @@ namespace vocabtest
         // FormMain shown on a fresh documents folder, with a list of these words open (word = definition).
         public static FormMain Main(params string[] words)
         {
-            string appPath = FreshAppPath();
-            FormMain main = Start();
+            FreshAppPath();
+            return Open(Start(), words);
+        }
+
+        // Opens in main a list of these words, "My list", written to mylist.vtl.
+        public static FormMain Open(FormMain main, params string[] words)
+        {
             if (words.Length > 0)
             {
-                string file = Path.Combine(appPath, "mylist.vtl");
+                string file = Path.Combine(Global.appPath, "mylist.vtl");
                 WriteList(file, "My list", words);
                 main.open(file, "My list", true);
             }
