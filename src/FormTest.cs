@@ -240,6 +240,8 @@ namespace vocabtest
                 else if (comboBoxTestType.Text == "Spelling")
                 {
                     labelInfo2.Visible = true;
+                    if (comboBoxTestDomain.Text == "Never Tested" || comboBoxTestDomain.Text == "Misspelled Words")
+                        wordsBS.DataSource = selWords = wordsBS.List.Cast<DataRowView>().Select(v => v.Row).ToList();
                     SetupSP();
                     HideList();
                     textBoxSpelling.Visible = true;

@@ -201,6 +201,41 @@ namespace vocabtest
         }
 
         [Fact]
+        public void SpellingInNeverTestedAndMisspelledCountsOnEachWord()
+        {
+            UI.Run(() =>
+            {
+                FormMain main = Main();
+                dbDataSet.WordsDataTable words = main.myDataSet.Words;
+                words[0].examed = words[1].examed = words[2].examed = 1;
+                ShowTest(main, 2, 4, t =>
+                {
+                    UI.Answer();
+                    for (int i = 0; i < 3; i++)
+                    {
+                        string word = (string)UI.Field(t, "curWord");
+                        Type(t, "\x1b");
+                        if (i < 2)
+                            Assert.Equal(new object[] { word, word }, new[] { Row(t)["word"], UI.Get<TextBox>(t, "textBoxSpelling").Text });
+                        Type(t, "\r");
+                    }
+                    Assert.Equal(new[] { "Round 1 Completed!\n\n" }, UI.Messages);
+                    t.Close();
+                });
+                Assert.All(words.Cast<dbDataSet.WordsRow>(), r => Assert.Equal(1, r.examed));
+                Assert.Equal(new[] { "Nd", "Nd", "Nd" }, words.Cast<dbDataSet.WordsRow>().Skip(3).Select(r => r.mark));
+
+                ShowTest(main, 2, 3, t =>
+                {
+                    Type(t, "house");
+                    Assert.Equal("house", Row(t)["word"]);
+                    t.Close();
+                });
+                Assert.Equal(new object[] { 2, 1, "N" }, new object[] { words[3].examed, words[3].answered, words[3].mark });
+            });
+        }
+
+        [Fact]
         public void DomainsPickTheirWords()
         {
             UI.Run(() =>
