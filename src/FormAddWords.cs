@@ -100,12 +100,13 @@ namespace vocabtest
                 this.got = false;
                 this.GetWord();
                 this.progressBar1.Value = i;
-                if ((this.msg == "") && (i > 0)) {
+                if (this.msg == "") {
                     this.listBox1.Items.RemoveAt(i--);
                 }
                 else {
                     this.listBox1.Items[i] = this.curWord + " | " + this.msg;
                 }
+                Application.DoEvents();
                 if (this.cancel) {
                     break;
                 }
@@ -114,13 +115,15 @@ namespace vocabtest
             this.progressBar1.Value = this.progressBar1.Minimum;
             this.buttonGet.Enabled = true;
             this.buttonClose.Enabled = false;
-            this.label2.Text = this.num + " words successfully imported, you may close the window or import other words.";
+            this.label2.Text = (this.progressBar1.Maximum - this.listBox1.Items.Count) + " words successfully imported, you may close the window or import other words.";
             this.num = 0;
-            MessageBox.Show("Successfully Done!", "Getting Words", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            if (!this.cancel)
+                MessageBox.Show("Successfully Done!", "Getting Words", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private void GetWord()
         {
+            this.msg = "";
             this.curWord = this.curWord.Trim(new char[] { '\n', '\r', ' ' });
             if (this.curWord.Trim(new char[] { '\n', ' ' }).Equals(""))
             {
@@ -364,6 +367,8 @@ namespace vocabtest
             foreach (object obj2 in this.listBox1.Items)
             {
                 string str = obj2.ToString();
+                if (str.IndexOf('|') > 1)
+                    str = str.Substring(0, str.IndexOf('|') - 1);
                 DataRow item = this.ds.Words.FindBywordwordset(str, "root");
                 if (item == null)
                 {

@@ -46,7 +46,8 @@ namespace vocabtest
                 if (!isLocal)
                 {
                     localPath = Path.Combine(Global.appPath, Path.GetFileName(filePath));
-                    new WebClient().DownloadFile("http://wordlist-share.example/" + filePath, localPath);
+                    using (WebClient client = new WebClient())
+                        client.DownloadFile("http://wordlist-share.example/" + filePath, localPath);
                 }
                 XmlDocument doc = new XmlDocument();
                 doc.Load(localPath);

@@ -106,7 +106,7 @@ namespace vocabtest
             myRand = new Random((int)t.Ticks);
             tableMC.Enabled = true;
 
-            curAnsIndex = myRand.Next(0, 3);
+            curAnsIndex = myRand.Next(0, 4);
             Random r = new Random();
             int i = 0;
             int n = 0;
@@ -398,15 +398,15 @@ namespace vocabtest
             {
                 if (src == null || src == "")
                     return "";
-                src.Trim();
-                src.Replace("\n2", " 2");
+                src = src.Trim();
+                src = src.Replace("\n2", " 2");
                 string s;
                 int ind = src.IndexOf("1.",0);
                 if (ind < 0) {
                     ind = src.IndexOf("1-", 0);
                     if (ind < 0) {
                         ind = src.IndexOf("1 -", 0);
-                        if (ind > 0) s = src.Replace("1 -", "");
+                        if (ind >= 0) s = src.Replace("1 -", "");
                         else
                             s = src;
                     }
@@ -475,6 +475,7 @@ namespace vocabtest
         {
             try
             {
+                if (isAns) return;
                 var Level = (Label)sender;
                 answerIndex = tableMC.Controls.IndexOf(Level);
                 curWordRow["mcexamed"] = curWordRow["mcexamed"].ToString() == "" ? 1 : Global.myCast(curWordRow["mcexamed"]) + 1;
@@ -771,9 +772,11 @@ namespace vocabtest
                         listViewWords.Items[listViewWords.Items.Count - 1].Selected = true;
                 }
 
+                DataRow row = curWordRow;
                 wordsBS.RemoveAt(wordsBS.Position);
                 wordsBS.EndEdit();
-                myDataSet.Words.Rows[wordsBS.Position].Delete();
+                if (row.RowState != DataRowState.Deleted && row.RowState != DataRowState.Detached)
+                    row.Delete();
 
                 UpdateControls();
                 fillLists();
@@ -1213,6 +1216,7 @@ namespace vocabtest
             if (newDif < 1) newDif = 1;
             if (newDif == oldDif) return;
             var cl = new RadioButton[] { radioButton1, radioButton2, radioButton3, radioButton4, radioButton5 };
+            curWordRow["difficulty"] = newDif;
 
             difs = new int[8];
             foreach(DataRow r in selWords)
@@ -1234,7 +1238,6 @@ namespace vocabtest
             catch
             {
             }
-            curWordRow["difficulty"] = newDif;
             curDif = newDif;
         }
         private void ChangeDif2(int oldDif, int newDif)
@@ -1271,8 +1274,8 @@ namespace vocabtest
         {
             try
             {
-                int answered = Convert.ToInt32(curWordRow["Answered"]);
-                int examed = Convert.ToInt32(curWordRow["Examed"]);
+                int answered = Global.myCast(curWordRow["Answered"]);
+                int examed = Global.myCast(curWordRow["Examed"]);
                 curAnswered = answered;
                 curExamed = examed;
             }
@@ -1658,7 +1661,7 @@ namespace vocabtest
             }
             foreach (object r in bs.List)
             {
-                var dr = (DataRow)r;
+                var dr = r is DataRowView ? ((DataRowView)r).Row : (DataRow)r;
                 var row = new string[n];
                 for (int j = 0; j < n; j++)
                 {
@@ -2022,7 +2025,7 @@ namespace vocabtest
                 oldstartindex = startIndex;
                 startIndex = richTextBoxTemp.Find(str, startIndex + str.Length, RichTextBoxFinds.None);
             }
-            richTextBox1.SelectionStart = pos;
+            richTextBoxTemp.SelectionStart = pos;
             richTextBoxTemp.SelectionLength = 0;
         }
 

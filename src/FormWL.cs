@@ -48,6 +48,11 @@ namespace vocabtest
                 return;
             }
             string path = Global.Temp == "" ? Path.Combine(Global.appPath, name + ".vtl") : Global.Temp;
+            if (Global.Temp == "" && File.Exists(path))
+            {
+                Global.MsgBox("A word list named '" + name + "' already exists. Please enter another name.", true);
+                return;
+            }
             XmlDocument doc = LoadList(Global.Temp);
             doc.DocumentElement.SetAttribute("listName", name);
             doc.DocumentElement.SetAttribute("level", comboBoxLevel.SelectedIndex.ToString());

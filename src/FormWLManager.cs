@@ -185,7 +185,10 @@ namespace vocabtest
 
 		private void webClient_UploadFileCompleted (object sender, System.ComponentModel.AsyncCompletedEventArgs e)
 		{
-			MessageBox.Show("Upload completed! Thank you for sharing your word list with others.", "Upload Completed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			if (e.Error != null)
+				Global.ShowError (e.Error.Message);
+			else
+				MessageBox.Show("Upload completed! Thank you for sharing your word list with others.", "Upload Completed", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			buttonUpload.Text = "Upload";
 		}
 
@@ -283,7 +286,9 @@ namespace vocabtest
 					strBuild.Append (xstr);
 				}
 			} while (bytesRead > 0);
+			res.Close ();
 			listViewWordLists.Items.Clear ();
+			LoadLocalFiles ();
 			LoadWebFiles ();
 			Global.MsgBox (strBuild.ToString (), false);
 		}
@@ -424,6 +429,7 @@ namespace vocabtest
 		private void buttonRefresh_Click (object sender, System.EventArgs e)
 		{
 			listViewWordLists.Items.Clear ();
+			LoadLocalFiles ();
 			LoadWebFiles ();
 		}
 

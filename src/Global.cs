@@ -49,10 +49,11 @@ namespace vocabtest
         public static DataView RandomizeDataTable(DataTable table)
         {
             Random rnd = new Random();
-            table.Columns.Add("rndSortId", typeof(int));
+            if (table.Columns["rndSortId"] == null)
+                table.Columns.Add("rndSortId", typeof(int));
             foreach (DataRow row in table.Rows)
                 row["rndSortId"] = rnd.Next();
-            return new DataView(table);
+            return new DataView(table, "", "rndSortId", DataViewRowState.CurrentRows);
         }
 
         // Asks the online dictionary for a word: { pron, definition, synonyms, antonyms, examples, msg }.

@@ -83,6 +83,18 @@ namespace vocabtest
                     UI.Click(f, "buttonGet");
                     Assert.Equal("qwzx | No definition found", Items(f, "listBox1").Last());
                     Assert.DoesNotContain(Items(f, "listBox1"), i => i.StartsWith("tree") || i.StartsWith("house"));
+
+                    // More words after a fetch, then Cancel pressed while the first is fetched.
+                    UI.Expect<FormList>(l =>
+                    {
+                        UI.Get<TextBox>(l, "textBoxWords").Text = "sun\nmoon";
+                        UI.Click(l, "buttonOK");
+                    });
+                    UI.Click(f, "button1");
+                    Assert.Null(f.ds.Words.FindBywordwordset("qwzx | No definition found", "root"));
+                    f.BeginInvoke((Action)(() => UI.Click(f, "buttonClose")));
+                    UI.Click(f, "buttonGet");
+                    Assert.Equal(new[] { "sun", "moon" }, Items(f, "listBox1").Skip(1));
                 });
                 Assert.Equal(new[] { "Successfully Done!" }, UI.Messages);
                 foreach (string w in new[] { "cat", "dog", "tree", "house" })
@@ -104,7 +116,6 @@ namespace vocabtest
             {
                 AddWords("cat\ndog", f =>
                 {
-                    UI.Answer();
                     UI.Click(f, "buttonGet");
                     Assert.StartsWith("cat | ", Items(f, "listBox1")[0]);
                     Assert.Contains("Connect", Items(f, "listBox1")[0]);

@@ -112,8 +112,34 @@ namespace vocabtest
                     Assert.Equal(Color.PaleGreen, Choice(t, true).BackColor);
                     Assert.Equal(new object[] { 1, 1, 2 }, new[] { Row(t)["mcexamed"], Row(t)["mcanswered"], Row(t)["difficulty"] });
                     Assert.Equal("1 / 1 ( 100% )", UI.Get<Label>(t, "labelInfo2").Text);
+
+                    var slots = new HashSet<int>();
+                    for (int i = 0; i < 40; i++)
+                    {
+                        UI.Click(t, "buttonNext");
+                        slots.Add(UI.Get<int>(t, "curAnsIndex"));
+                    }
+                    Assert.Equal(4, slots.Count);
                     t.Close();
                 });
+            });
+        }
+
+        [Fact]
+        public void WordListShowsAndDeleteRemovesTheCurrentWordOnly()
+        {
+            UI.Run(() =>
+            {
+                FormMain main = Main();
+                ShowTest(main, 1, 1, t =>
+                {
+                    UI.Call(t, "fillListViewWords");
+                    Assert.Equal(new[] { "cat", "0", "0", "0", "0" }, UI.Get<ListView>(t, "listViewWords").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                    UI.Answer(DialogResult.Yes);
+                    UI.Call(t, "buttonDelete_Click", null, EventArgs.Empty);
+                    t.Close();
+                });
+                Assert.Equal(new[] { "dog", "house", "river", "stone", "tree" }, main.myDataSet.Words.Select().Select(r => r["word"]));
             });
         }
 

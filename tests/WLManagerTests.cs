@@ -82,6 +82,9 @@ namespace vocabtest
                         Assert.Equal("1", UI.Get<TextBox>(wl, "textBoxVersion").Text);
                         UI.Answer();
                         UI.Click(wl, "buttonOK");
+                        UI.Get<TextBox>(wl, "textBoxName").Text = "mylist";
+                        UI.Answer();
+                        UI.Click(wl, "buttonOK");
                         UI.Get<TextBox>(wl, "textBoxName").Text = "Animals";
                         UI.Get<ComboBox>(wl, "comboBoxLevel").SelectedIndex = 2;
                         UI.Get<TextBox>(wl, "textBoxCreator").Text = "Ann";
@@ -89,8 +92,10 @@ namespace vocabtest
                     });
                     UI.Click(f, "buttonNewWL");
                 });
-                Assert.Equal(new[] { "Please enter a name for the word list." }, UI.Messages);
+                Assert.Equal(new[] { "Please enter a name for the word list.", "A word list named 'mylist' already exists. Please enter another name." }, UI.Messages);
                 XmlDocument doc = new XmlDocument();
+                doc.Load(Path.Combine(Global.appPath, "mylist.vtl"));
+                Assert.Equal(3, doc.DocumentElement.ChildNodes.Count);
                 doc.Load(Path.Combine(Global.appPath, "Animals.vtl"));
                 Assert.Equal("dbDataSet", doc.DocumentElement.Name);
                 Assert.Equal("2", doc.DocumentElement.GetAttribute("level"));
@@ -245,6 +250,17 @@ namespace vocabtest
                     Assert.Equal(new[] { "Local", "Web" }, Lists(f).Items.Cast<ListViewItem>().Where(i => i.Text == "My list").Select(i => i.Tag));
                     f.Close();
                 });
+                Stub.Down();
+                UI.Answer();
+                Manager(main, f =>
+                {
+                    Select(f, "My list");
+                    UI.Answer(DialogResult.Yes);
+                    UI.Answer();
+                    UI.Expect<FormWLManager>(m => m.Close());
+                    UI.Click(f, "buttonUpload");
+                });
+                Assert.Contains("Connect", UI.Messages.Last());
             });
         }
 
@@ -267,9 +283,9 @@ namespace vocabtest
                     UI.Answer(DialogResult.Yes);
                     UI.Answer();
                     UI.Click(f, "buttonRemRemote");
-                    Assert.Equal(new[] { "Other" }, Lists(f).Items.Cast<ListViewItem>().Select(i => i.Text));
+                    Assert.Equal(new[] { "My list", "Other" }, Lists(f).Items.Cast<ListViewItem>().Select(i => i.Text));
                     UI.Click(f, "buttonRefresh");
-                    Assert.Equal(new[] { "Other" }, Lists(f).Items.Cast<ListViewItem>().Select(i => i.Text));
+                    Assert.Equal(new[] { "My list", "Other" }, Lists(f).Items.Cast<ListViewItem>().Select(i => i.Text));
                     f.Close();
                 });
                 Assert.Equal("admin@wordlist-share.example", Global.Email);
