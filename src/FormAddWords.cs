@@ -132,8 +132,8 @@ namespace vocabtest
             }
             else
             {
-                dbDataSet.WordsRow row2 = this.ds.Words.FindBywordwordset(this.curWord, "root");
-                if ((row2 != null) && (!this.checkBoxUp.Checked && ((row2.definition != "") && (!row2.definition.StartsWith("No definition") && !row2.definition.Equals("")))))
+                dbDataSet.WordsRow existingRow = this.ds.Words.FindBywordwordset(this.curWord, "root");
+                if ((existingRow != null) && (!this.checkBoxUp.Checked && ((existingRow.definition != "") && (!existingRow.definition.StartsWith("No definition") && !existingRow.definition.Equals("")))))
                 {
                     this.got = true;
                     this.num++;
@@ -148,19 +148,19 @@ namespace vocabtest
                     this.msg = "";
                     try
                     {
-                        string[] strArray = Global.readWord(false, this.dic, this.curWord, this.checkBoxDef.Checked, this.checkBoxEx.Checked, this.checkBoxSyn.Checked, this.checkBoxAnt.Checked);
-                        pron = strArray[0];
-                        definition = strArray[1];
-                        synonyms = strArray[2];
-                        antonyms = strArray[3];
-                        examples = strArray[4];
-                        this.msg = strArray[5];
+                        string[] wordData = Global.readWord(false, this.dic, this.curWord, this.checkBoxDef.Checked, this.checkBoxEx.Checked, this.checkBoxSyn.Checked, this.checkBoxAnt.Checked);
+                        pron = wordData[0];
+                        definition = wordData[1];
+                        synonyms = wordData[2];
+                        antonyms = wordData[3];
+                        examples = wordData[4];
+                        this.msg = wordData[5];
                         if (this.msg == "")
                         {
                             DataRow row = this.ds.Words.FindBywordwordset(this.curWord, "root");
                             if (row == null)
                             {
-                                DateTime time = new DateTime(0x7d0, 1, 1);
+                                DateTime time = new DateTime(2000, 1, 1);
                                 DataRow item = this.ds.Words.AddWordsRow(this.curWord, pron, "root", "s", antonyms, synonyms, definition, examples, 5.0, 0, "", 0, 0, 0, "", time, "No", 0, "N", 0, 0);
                                 if (!this.newRows.Contains(item))
                                 {
@@ -272,7 +272,7 @@ namespace vocabtest
             try
             {
                 WebRequest request = WebRequest.Create("http://api-pub.dictionary.com/v001?vid=YOUR_APP_ID&type=random");
-                request.Timeout = 0x1388;
+                request.Timeout = 5000;
                 WebResponse response = request.GetResponse();
                 Stream responseStream = response.GetResponseStream();
                 reader = new XmlTextReader(responseStream);
@@ -329,7 +329,6 @@ namespace vocabtest
         }
 
         private void buttonGet_HelpRequested(object sender, HelpEventArgs hlpevent) {
-            Control control = (Control)sender;
             this.label2.Text = "Enter some words in the Level above, then press this button to get the related data for each word and to add them to VocabTest. Note you must be connected to internet to receive the related data";
             hlpevent.Handled = true;
         }
@@ -364,15 +363,15 @@ namespace vocabtest
 
         private void AddNewWords()
         {
-            foreach (object obj2 in this.listBox1.Items)
+            foreach (object listItem in this.listBox1.Items)
             {
-                string str = obj2.ToString();
+                string str = listItem.ToString();
                 if (str.IndexOf('|') > 1)
                     str = str.Substring(0, str.IndexOf('|') - 1);
                 DataRow item = this.ds.Words.FindBywordwordset(str, "root");
                 if (item == null)
                 {
-                    DateTime time = new DateTime(0x7d0, 1, 1);
+                    DateTime time = new DateTime(2000, 1, 1);
                     item = this.ds.Words.AddWordsRow(str, "", "root", "s", "", "", "No definition has been provided!", "", 5.0, 0, "", 0, 0, 0, "", time, "No", 0, "N", 0, 0);
                     this.changed = true;
                 }
@@ -417,7 +416,7 @@ namespace vocabtest
             foreach (DataRow dataRow in ds.Words.Rows)
             {
                 if ((dataRow["definition"] == null) || (dataRow["definition"].ToString() == "") || (dataRow["definition"].ToString().StartsWith("No definition")))
-                    listBox1.Items.Add((object)dataRow["word"]);
+                    listBox1.Items.Add(dataRow["word"]);
                 labelWordsCount.Text = listBox1.Items.Count + "Words";
             }
         }
