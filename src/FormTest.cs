@@ -345,11 +345,9 @@ namespace vocabtest
             textBoxSpelling.Text = "";
             usertype = "";
             WriteWord(true);
-            var xcurExamed = curExamed;
-            var xcurAnswered = curAnswered;
-            int p = xcurExamed > 0 ? (xcurAnswered) * 100 / xcurExamed : 10;
-            labelInfo2.Text = xcurAnswered + " / " + xcurExamed + " ( " + p + "% )";
-            if (p > 80 && xcurExamed == 2)
+            int p = curExamed > 0 ? (curAnswered) * 100 / curExamed : 10;
+            labelInfo2.Text = curAnswered + " / " + curExamed + " ( " + p + "% )";
+            if (p > 80 && curExamed == 2)
                 Info("If you answer it correctly it will be banked!");
             spellingTrials = 0;
             textBoxSpelling.Focus();
@@ -476,15 +474,15 @@ namespace vocabtest
             try
             {
                 if (isAns) return;
-                var Level = (Label)sender;
-                answerIndex = tableMC.Controls.IndexOf(Level);
+                var label = (Label)sender;
+                answerIndex = tableMC.Controls.IndexOf(label);
                 curWordRow["mcexamed"] = curWordRow["mcexamed"].ToString() == "" ? 1 : Global.myCast(curWordRow["mcexamed"]) + 1;
                 if (answerIndex == curAnsIndex)
                 {
                     ques[wordsBS.Position] = 1;
                     curWordRow["mcanswered"] = curWordRow["mcanswered"].ToString() == "" ? 1 : Global.myCast(curWordRow["mcanswered"]) + 1;
                     playSound(Properties.Resources.alright);
-                    Level.BackColor = Color.PaleGreen;
+                    label.BackColor = Color.PaleGreen;
                     // right answer
                     if (waitForAnswer)
                         AdjustDif();
@@ -498,7 +496,7 @@ namespace vocabtest
                 {
                     ques[wordsBS.Position] = -1;
                     playSound(Properties.Resources.noway);
-                    Level.BackColor = Color.FromArgb(240, 150, 180);
+                    label.BackColor = Color.FromArgb(240, 150, 180);
                     if (waitForAnswer)
                     {
                         AdjustDif();
@@ -512,10 +510,10 @@ namespace vocabtest
                     isAns = false;
                 }
 
-                int xx = Global.myCast(curWordRow["mcexamed"]);
-                int yy = Global.myCast(curWordRow["mcanswered"]);
-                int p = xx > 0 ? (yy) * 100 / xx : 10;
-                labelInfo2.Text = yy + " / " + xx + " ( " + p + "% )";
+                int examed = Global.myCast(curWordRow["mcexamed"]);
+                int answered = Global.myCast(curWordRow["mcanswered"]);
+                int p = examed > 0 ? (answered) * 100 / examed : 10;
+                labelInfo2.Text = answered + " / " + examed + " ( " + p + "% )";
 
             }
             catch (Exception ex)
@@ -795,12 +793,10 @@ namespace vocabtest
         }
         private void AddWord()
         {
-            int index = myDataSet.Words.Count;
             FormAddWords fa = new FormAddWords();
             fa.ds = myDataSet;
             fa.Text = "Add words to ' " + curListName + "'";
             fa.ShowDialog(this);
-            int newcount = myDataSet.Words.Count;
             wordsBS.ResetBindings(false);
             WriteWord();
             readLevelsFromDT();
@@ -937,10 +933,8 @@ namespace vocabtest
 
                 WriteWord();
 
-                var xcurExamed = curExamed;
-                var xcurAnswered = curAnswered;
-                int p = xcurExamed > 0 ? (xcurAnswered) * 100 / xcurExamed : 10;
-                labelInfo2.Text = xcurAnswered + " / " + xcurExamed + " ( " + p + "% )";
+                int p = curExamed > 0 ? (curAnswered) * 100 / curExamed : 10;
+                labelInfo2.Text = curAnswered + " / " + curExamed + " ( " + p + "% )";
                 richTextBox1.BackColor = ColorTranslator.FromHtml(difcolr[curDif]);
                 panel1.BackColor = richTextBox1.BackColor;
                 isFin();
@@ -983,9 +977,8 @@ namespace vocabtest
                     var c3 = "";
                     if (prog > 0) c3 = curWord.Substring(prog - 1, 1);
                     bool missSp = c3 == c;
-                    bool yhe = haserror;
                     bool missSp2 = c3 != "" && isVowel(c3) && isVowel(c) && !isVowel(c2);
-                    if (vowelsT || consonT || missSp || yhe || missSp2)
+                    if (vowelsT || consonT || missSp || haserror || missSp2)
                     {
                         if (textBoxSpelling.Text.Length > 1) usertype = textBoxSpelling.Text;
                     }
@@ -1406,14 +1399,14 @@ namespace vocabtest
 
         private void RandomizeList()
         {
-            DataTable sPlayers;
+            DataTable table;
             if (wordsBS.DataSource.GetType().Name.Equals("WordsDataTable"))
-                sPlayers = (DataTable)wordsBS.DataSource;
+                table = (DataTable)wordsBS.DataSource;
             else
-                sPlayers = ((DataView)wordsBS.DataSource).Table;
-            if (sPlayers.Columns["rndSortId"] == null)
+                table = ((DataView)wordsBS.DataSource).Table;
+            if (table.Columns["rndSortId"] == null)
             {
-                var rndDv = Global.RandomizeDataTable(sPlayers);
+                var rndDv = Global.RandomizeDataTable(table);
                 wordsBS.DataSource = rndDv;
                 wordsBS.ResetBindings(false);
             }
@@ -1502,8 +1495,7 @@ namespace vocabtest
             //count number of words for each set
             foreach (DataRow r in distinctValues.Rows)
             {
-                var med23 = myDataSet.Words.Compute("Sum(banked)", " wordset = '" + r["wordset"].ToString().Replace("'", "''") + "'");
-                r["bankedwords"] = med23;
+                r["bankedwords"] = myDataSet.Words.Compute("Sum(banked)", " wordset = '" + r["wordset"].ToString().Replace("'", "''") + "'");
                 int c = Convert.ToInt32(myDataSet.Words.Compute("Count(word)", " wordset = '" + r["wordset"].ToString().Replace("'", "''") + "'"));
                 r["remaining"] = c - Convert.ToInt32(r["bankedwords"]);
 
