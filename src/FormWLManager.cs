@@ -72,11 +72,11 @@ namespace vocabtest
 			FormWL f = new FormWL ();
 			Global.Temp = "";
 			f.ShowDialog (this);
-			string xxx = Global.Temp;
-			if (xxx != "") {
+			string savedPath = Global.Temp;
+			if (savedPath != "") {
 				ListViewItem lvi = new ListViewItem ();
 				XmlDocument doc = new XmlDocument ();
-				doc.Load (xxx);
+				doc.Load (savedPath);
 				lvi.Text = doc.DocumentElement.GetAttribute ("listName");
 				lvi.SubItems.Add ("0");
 				int level = 0;
@@ -85,7 +85,7 @@ namespace vocabtest
 				} catch {
 				}
 				string[] lvls = new String[3] { "Elementary", "Intermediate", "Advanced" };
-				lvi.SubItems.Add (lvls [level]).Tag = xxx;
+				lvi.SubItems.Add (lvls [level]).Tag = savedPath;
 				lvi.SubItems [1].Tag = doc.DocumentElement.GetAttribute ("url");
 				linkLabel1.Text = doc.DocumentElement.GetAttribute ("url");
 				lvi.SubItems.Add (doc.DocumentElement.GetAttribute ("creator"));
@@ -100,11 +100,11 @@ namespace vocabtest
 		private void listViewWordLists_SelectedIndexChanged (object sender, System.EventArgs e)
 		{
 			if (listViewWordLists.SelectedItems.Count > 0) {
-				ListViewItem xx = listViewWordLists.SelectedItems [0];
-				linkLabel1.Text = xx.SubItems [1].Tag.ToString ();
-				buttonModify.Enabled = xx.Tag.ToString () == "Local";
-				buttonDup.Enabled = xx.Tag.ToString () == "Local";
-				buttonDel.Enabled = xx.Tag.ToString () == "Local";
+				ListViewItem item = listViewWordLists.SelectedItems [0];
+				linkLabel1.Text = item.SubItems [1].Tag.ToString ();
+				buttonModify.Enabled = item.Tag.ToString () == "Local";
+				buttonDup.Enabled = item.Tag.ToString () == "Local";
+				buttonDel.Enabled = item.Tag.ToString () == "Local";
 			}
 		}
 
@@ -132,8 +132,8 @@ namespace vocabtest
 			string localpath = Global.Temp;
 			FormWL f = new FormWL ();
 			f.ShowDialog (this);
-			string xxx = Global.Temp;
-			if (xxx != "") {
+			string savedPath = Global.Temp;
+			if (savedPath != "") {
 				ListViewItem lvi = listViewWordLists.SelectedItems [0];
 				XmlDocument doc = new XmlDocument ();
 				doc.Load (localpath);
@@ -275,15 +275,15 @@ namespace vocabtest
 			WebResponse res = req.GetResponse ();
 
 			Stream ioStream = res.GetResponseStream ();
-			string xstr = null;
+			string chunk = null;
 			int bytesRead = 0;
 			StringBuilder strBuild = new StringBuilder ();
 			byte[] buffer = new byte[300];
 			do {
 				bytesRead = ioStream.Read (buffer, 0, buffer.Length);
 				if (bytesRead != 0) {
-					xstr = Encoding.ASCII.GetString (buffer, 0, bytesRead);
-					strBuild.Append (xstr);
+					chunk = Encoding.ASCII.GetString (buffer, 0, bytesRead);
+					strBuild.Append (chunk);
 				}
 			} while (bytesRead > 0);
 			res.Close ();
@@ -311,7 +311,6 @@ namespace vocabtest
 		private void LoadLocalFiles ()
 		{
 			XmlDocument doc = new XmlDocument ();
-			int c = 0;
 			foreach (string f in Directory.GetFiles (Global.appPath)) {
 				if (!f.EndsWith (".vtl"))
 					continue;
@@ -353,7 +352,6 @@ namespace vocabtest
 				lvi.SubItems.Add (version);
 				lvi.SubItems.Add ("Local");
 				lvi.Tag = "Local";
-				c++;
 				listViewWordLists.Items.Add (lvi).BackColor = Color.FromArgb (230, 240, 250);
 			}
 		}
