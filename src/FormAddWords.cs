@@ -90,11 +90,7 @@ namespace vocabtest
             this.err = false;
             for (int i = 0; i <= (this.listBox1.Items.Count - 1); i++) {
                 this.num = i;
-                string str = this.listBox1.Items[this.num].ToString();
-                this.curWord = str;
-                if (str.IndexOf('|') > 1) {
-                    this.curWord = str.Substring(0, str.IndexOf('|') - 1);
-                }
+                this.curWord = ListedWord(this.listBox1.Items[this.num].ToString());
                 this.listBox1.SetSelected(i, true);
                 this.label2.Text = "Receiving " + this.curWord;
                 this.got = false;
@@ -119,6 +115,11 @@ namespace vocabtest
             this.num = 0;
             if (!this.cancel)
                 MessageBox.Show("Successfully Done!", "Getting Words", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+        // A list entry is the word, or "word | status" after a failed fetch.
+        private static string ListedWord(string item) {
+            return item.IndexOf('|') > 1 ? item.Substring(0, item.IndexOf('|') - 1) : item;
         }
 
         private void GetWord()
@@ -211,11 +212,7 @@ namespace vocabtest
                 if (this.cancel || !this.got) {
                     return;
                 }
-                string str = this.listBox1.Items[this.num].ToString();
-                this.curWord = str;
-                if (str.IndexOf('|') > 1) {
-                    this.curWord = str.Substring(0, str.IndexOf('|') - 1);
-                }
+                this.curWord = ListedWord(this.listBox1.Items[this.num].ToString());
                 this.listBox1.SetSelected(this.num, true);
                 this.label2.Text = "Receiving " + this.curWord;
                 this.got = false;
@@ -365,9 +362,7 @@ namespace vocabtest
         {
             foreach (object listItem in this.listBox1.Items)
             {
-                string str = listItem.ToString();
-                if (str.IndexOf('|') > 1)
-                    str = str.Substring(0, str.IndexOf('|') - 1);
+                string str = ListedWord(listItem.ToString());
                 DataRow item = this.ds.Words.FindBywordwordset(str, "root");
                 if (item == null)
                 {
